@@ -44,7 +44,7 @@ namespace AslCmdBuilder
 
         /// <summary>
         /// Builds "/url:&lt;address&gt; &lt;LAN options&gt;"; when the standard server is chosen
-        /// the address is left out and only "/url:" stays, followed by the LAN options.
+        /// its address from CommandControl.StandardServer stands in place of the typed one.
         /// </summary>
         private string CreateCommandString()
         {
@@ -53,6 +53,10 @@ namespace AslCmdBuilder
             if (!_standardServer)
             {
                 erg += _aulisAdresse;
+            }
+            else
+            {
+                erg += CommandControl.StandardServer;
             }
 
             // The LAN part is always appended after one space, so an empty LAN string leaves a

@@ -109,9 +109,8 @@ namespace AslCmdBuilder
             _module.ItemCheckedStateChanged -= new ProdukteListView.ItemCheckedStateChangedEventHandler(_module_ItemCheckedStateChanged);
             _produkte.ItemCheckedStateChanged -= new ProdukteListView.ItemCheckedStateChangedEventHandler(_produkte_ItemCheckedStateChanged);
             _fehler.CheckedChanged -= new EventHandler(_fehler_CheckedChanged);
-            // The list selection handler stays attached here, so selecting another command still
-            // updates the command string afterwards.
             _dialog.CheckedChanged -= new EventHandler(_dialog_CheckedChanged);
+            _befehle.SelectedIndexChanged -= new EventHandler(_befehle_SelectedIndexChanged);
         }
 
         #region Event Handling

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using AslCmdBuilder;
@@ -174,6 +175,45 @@ namespace AslCmdBuilder.Tests
             Assert.False(module.Produkte[0].Checked);
             Assert.False(produkte.Produkte[0].Module[0].Checked);
             Assert.Same(module.Produkte[0], module.Produkte[0].Module[0].Parent);
+        }
+
+        [Fact]
+        public void Standard_Lizenzserver_mit_Standardserver()
+        {
+            Waehle(CommandControl.CommandType.TeldatiaLizenzserver);
+            Tippe("aulis", "http://aulis.intern");
+            Finde<CheckBox>("standardServer").Checked = true;
+            PruefeZeile("SETAULISMODE /url:http://lizenz.example");
+        }
+
+        [Fact]
+        public void Nach_dem_Schliessen_loest_keine_Eingabe_CommandChanged_aus()
+        {
+            TextBox zeile = Finde<TextBox>("befehlszeile");
+            string vorher = zeile.Text;
+            Control[] alle = _formular.Controls.Cast<Control>().ToArray();
+            BindingList<string> ids = (BindingList<string>)Finde<ListBox>("firmenNamenListe").DataSource;
+            ListBox befehle = Finde<ListBox>("befehle");
+            _formular.Close();
+
+            foreach (Control control in alle)
+            {
+                if (control is CheckBox)
+                {
+                    ((CheckBox)control).Checked = true;
+                }
+                else if (control is ProdukteListView)
+                {
+                    ((ProdukteListView)control).Items[0].Checked = true;
+                }
+                else if (control is TextBox && control != zeile)
+                {
+                    control.Text = "x";
+                }
+            }
+            ids.Add("1");
+            befehle.SelectedIndex = 3;
+            Assert.Equal(vorher, zeile.Text);
         }
     }
 }
