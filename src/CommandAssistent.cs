@@ -65,6 +65,7 @@ namespace AslCmdBuilder
             _currentCommand.Aulis.StandardServer = _standardServer.Checked;
             _currentCommand.FilisName = _filis.Text;
             _currentCommand.FirmenNamen.AlleFirmenNamen = _alleFirmenName.Checked;
+            _currentCommand.FirmenNamen.FirmennamenIds = _firmenNamenIds.ToArray();
             _currentCommand.GewaehlteModule.Module = _module.Produkte;
             _currentCommand.GewaehlteProdukte.Produkte = _produkte.Produkte;
             _currentCommand.CmdOptionen.FehlerAnzeigen = _fehler.Checked;
