@@ -21,7 +21,6 @@ namespace AslCmdBuilder
         private ListBox _firmenNamenListe;
         private BindingList<string> _firmenNamenIds;
         private TextBox _befehlszeile;
-        private LANEinstellungen _lanEinstellung;
 
         /// <summary>
         /// Builds the controls, hands them to the assistant, fills the lists, and only then
@@ -31,7 +30,6 @@ namespace AslCmdBuilder
         {
             Text = "AslCmdBuilder";
             ClientSize = new Size(822, 600);
-            _lanEinstellung = new LANEinstellungen();
             _assistent = new CommandAssistent(new Command());
 
             Beschriften("Befehl", 12, 12);
@@ -189,12 +187,11 @@ namespace AslCmdBuilder
         {
             using (LANEinstellungenDialog dialog = new LANEinstellungenDialog())
             {
-                dialog.Proxy = _lanEinstellung.Proxy;
+                dialog.Proxy = _assistent.CurrentCommand.Aulis.LANEinstellung.Proxy;
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    _lanEinstellung = new LANEinstellungen(dialog.Proxy);
-                    _assistent.LANEinstellung = _lanEinstellung;
+                    _assistent.LANEinstellung = new LANEinstellungen(dialog.Proxy);
                 }
             }
         }
