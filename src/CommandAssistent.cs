@@ -81,7 +81,7 @@ namespace AslCmdBuilder
             _passwort.TextChanged += new EventHandler(_passwort_TextChanged);
             _pfad.TextChanged += new EventHandler(_pfad_TextChanged);
             _aulis.TextChanged += new EventHandler(_aulis_TextChanged);
-            _standardServer.CheckedChanged += new EventHandler(_standardServer_CheckStateChanged);
+            _standardServer.CheckedChanged += new EventHandler(_standardServer_CheckedChanged);
             _filis.TextChanged += new EventHandler(_filis_TextChanged);
             _firmenNamenIds.ListChanged += new ListChangedEventHandler(_firmenNamenIds_ListChanged);
             _alleFirmenName.CheckedChanged += new EventHandler(_alleFirmenName_CheckedChanged);
@@ -103,7 +103,7 @@ namespace AslCmdBuilder
             _passwort.TextChanged -= new EventHandler(_passwort_TextChanged);
             _pfad.TextChanged -= new EventHandler(_pfad_TextChanged);
             _aulis.TextChanged -= new EventHandler(_aulis_TextChanged);
-            _standardServer.CheckedChanged -= new EventHandler(_standardServer_CheckStateChanged);
+            _standardServer.CheckedChanged -= new EventHandler(_standardServer_CheckedChanged);
             _filis.TextChanged -= new EventHandler(_filis_TextChanged);
             _firmenNamenIds.ListChanged -= new ListChangedEventHandler(_firmenNamenIds_ListChanged);
             _alleFirmenName.CheckedChanged -= new EventHandler(_alleFirmenName_CheckedChanged);
@@ -183,7 +183,7 @@ namespace AslCmdBuilder
             CommandChanged.Invoke(this, new CommandChangedEventArgs(_currentCommand.CommandString));
         }
 
-        private void _standardServer_CheckStateChanged(object sender, EventArgs e)
+        private void _standardServer_CheckedChanged(object sender, EventArgs e)
         {
             _currentCommand.Aulis.StandardServer = _standardServer.Checked;
             CommandChanged.Invoke(this, new CommandChangedEventArgs(_currentCommand.CommandString));
