@@ -27,7 +27,7 @@ namespace AslCmdBuilder
         private TextBox _filis;
 
         private BindingList<String> _firmenNamenIds;
-        private CheckBox _alleFirmenName;
+        private CheckBox _alleFirmenNamen;
 
         private CheckBox _standardServer;
 
@@ -64,7 +64,7 @@ namespace AslCmdBuilder
             _currentCommand.Aulis.AulisAdresse = _aulis.Text;
             _currentCommand.Aulis.StandardServer = _standardServer.Checked;
             _currentCommand.FilisName = _filis.Text;
-            _currentCommand.FirmenNamen.AlleFirmenNamen = _alleFirmenName.Checked;
+            _currentCommand.FirmenNamen.AlleFirmenNamen = _alleFirmenNamen.Checked;
             _currentCommand.FirmenNamen.FirmennamenIds = _firmenNamenIds.ToArray();
             _currentCommand.GewaehlteModule.Module = _module.Produkte;
             _currentCommand.GewaehlteProdukte.Produkte = _produkte.Produkte;
@@ -84,7 +84,7 @@ namespace AslCmdBuilder
             _standardServer.CheckedChanged += new EventHandler(_standardServer_CheckedChanged);
             _filis.TextChanged += new EventHandler(_filis_TextChanged);
             _firmenNamenIds.ListChanged += new ListChangedEventHandler(_firmenNamenIds_ListChanged);
-            _alleFirmenName.CheckedChanged += new EventHandler(_alleFirmenName_CheckedChanged);
+            _alleFirmenNamen.CheckedChanged += new EventHandler(_alleFirmenNamen_CheckedChanged);
             _module.ItemCheckedStateChanged += new ProdukteListView.ItemCheckedStateChangedEventHandler(_module_ItemCheckedStateChanged);
             _produkte.ItemCheckedStateChanged += new ProdukteListView.ItemCheckedStateChangedEventHandler(_produkte_ItemCheckedStateChanged);
             _fehler.CheckedChanged += new EventHandler(_fehler_CheckedChanged);
@@ -106,7 +106,7 @@ namespace AslCmdBuilder
             _standardServer.CheckedChanged -= new EventHandler(_standardServer_CheckedChanged);
             _filis.TextChanged -= new EventHandler(_filis_TextChanged);
             _firmenNamenIds.ListChanged -= new ListChangedEventHandler(_firmenNamenIds_ListChanged);
-            _alleFirmenName.CheckedChanged -= new EventHandler(_alleFirmenName_CheckedChanged);
+            _alleFirmenNamen.CheckedChanged -= new EventHandler(_alleFirmenNamen_CheckedChanged);
             _module.ItemCheckedStateChanged -= new ProdukteListView.ItemCheckedStateChangedEventHandler(_module_ItemCheckedStateChanged);
             _produkte.ItemCheckedStateChanged -= new ProdukteListView.ItemCheckedStateChangedEventHandler(_produkte_ItemCheckedStateChanged);
             _fehler.CheckedChanged -= new EventHandler(_fehler_CheckedChanged);
@@ -152,9 +152,9 @@ namespace AslCmdBuilder
             CommandChanged.Invoke(this, new CommandChangedEventArgs(_currentCommand.CommandString));
         }
 
-        private void _alleFirmenName_CheckedChanged(object sender, EventArgs e)
+        private void _alleFirmenNamen_CheckedChanged(object sender, EventArgs e)
         {
-            _currentCommand.FirmenNamen.AlleFirmenNamen = _alleFirmenName.Checked;
+            _currentCommand.FirmenNamen.AlleFirmenNamen = _alleFirmenNamen.Checked;
             CommandChanged.Invoke(this, new CommandChangedEventArgs(_currentCommand.CommandString));
         }
 
@@ -280,8 +280,8 @@ namespace AslCmdBuilder
 
         public CheckBox AlleFirmenNamen
         {
-            get { return _alleFirmenName; }
-            set { _alleFirmenName = value; }
+            get { return _alleFirmenNamen; }
+            set { _alleFirmenNamen = value; }
         }
 
         public CheckBox StandardServer
