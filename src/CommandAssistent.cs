@@ -164,15 +164,15 @@ namespace AslCmdBuilder
         /// </summary>
         private void _firmenNamenIds_ListChanged(object sender, ListChangedEventArgs e)
         {
-            List<string> names = new List<string>();
+            List<string> ids = new List<string>();
 
             // Each entry is copied as-is; the list order becomes the order of the /id: arguments.
             foreach (string id in _firmenNamenIds)
             {
-                names.Add(id.ToString());
+                ids.Add(id);
             }
 
-            _currentCommand.FirmenNamen.FirmennamenIds = names.ToArray();
+            _currentCommand.FirmenNamen.FirmennamenIds = ids.ToArray();
 
             CommandChanged.Invoke(this, new CommandChangedEventArgs(_currentCommand.CommandString));
         }
