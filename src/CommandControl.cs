@@ -124,7 +124,7 @@ namespace AslCmdBuilder
 
         public static string StandardServer
         {
-            get { return CommandControl._standardServer; }
+            get { return _standardServer; }
         }
 
         #endregion
